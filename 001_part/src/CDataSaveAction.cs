@@ -202,9 +202,9 @@ namespace パソリタイムカード
 
     public class CFileDirs
     {
-        internal string Target;
-        internal string Destination;
-        internal string FileName;
+        public string Target;
+        public string Destination;
+        public string FileName;
 
         public CFileDirs(string _Target, string _Destination, string _FileName)
         {
@@ -216,24 +216,24 @@ namespace パソリタイムカード
 
     public class CDataSaveSet
     {
-        internal string BackUpDestination = "";
-        internal string RestoreDestination = "";
+        public string BackUpDestination = "";
+        public string RestoreDestination = "";
 
         //入出力：復元
-        internal bool 設定データ = false;
-        internal bool 在者データ = false;
-        internal bool ユーザタイプ = false;
-        internal bool ユーザデータ = false;
-        internal bool 履歴ファイル = false;
+        public bool 設定データ = false;
+        public bool 在者データ = false;
+        public bool ユーザタイプ = false;
+        public bool ユーザデータ = false;
+        public bool 履歴ファイル = false;
 
         //入出力：自動保存
-        internal bool AutoSave = false;
-        internal string AutoDestination = "";
-        internal bool 設定データ_Auto = false;
-        internal bool 在者データ_Auto = false;
-        internal bool ユーザタイプ_Auto = false;
-        internal bool ユーザデータ_Auto = false;
-        internal bool 履歴ファイル_Auto = false;
+        public bool AutoSave = false;
+        public string AutoDestination = "";
+        public bool 設定データ_Auto = false;
+        public bool 在者データ_Auto = false;
+        public bool ユーザタイプ_Auto = false;
+        public bool ユーザデータ_Auto = false;
+        public bool 履歴ファイル_Auto = false;
     }
 
 }

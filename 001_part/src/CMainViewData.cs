@@ -9,10 +9,10 @@ namespace パソリタイムカード
 	/// </summary>
 	public class CMainViewData
 	{
-		internal string ViewTitle;
-		internal string CardDetectChimeFile;
-		internal bool fSystemMenu = true;
-		internal CPassword SystemPassword = new CPassword();
-		internal bool CardDetectChime = false;
+		public string ViewTitle;
+		public string CardDetectChimeFile;
+		public bool fSystemMenu = true;
+		public CPassword SystemPassword = new CPassword();
+		public bool CardDetectChime = false;
 	}
 }

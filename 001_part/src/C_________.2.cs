@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using DllShare;
-using CAction;
 
 namespace パソリタイムカード
 {
