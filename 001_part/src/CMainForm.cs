@@ -347,7 +347,7 @@ namespace パソリタイムカード {
 		#endregion
 		#region ヘルプ
 		private void TSMI_サポートページ_Click(object sender, EventArgs e) {
-			System.Diagnostics.Process.Start(CShareData.SupportWebAddress);
+			CVersionDlg.ShellOpen(CShareData.SupportWebAddress);
 		}
 
 		private void TSMI_バージョン情報_Click(object sender, System.EventArgs e) {
