@@ -83,9 +83,9 @@ namespace パソリタイムカード
                 if (CB_ユーザタイプ_B.Checked) DirList.Add(new CFileDirs(CurrentDirectory + @"\DATA", DataSaveSet.BackUpDestination + @"\DATA", @"\UserTypeData.xml"));
                 if (CB_ユーザデータ_B.Checked)
                 {
-                    DirList.Add(new CFileDirs(CurrentDirectory + @"\DATA", DataSaveSet.BackUpDestination + @"\DATA", @"\User.sdf"));
+                    DirList.Add(new CFileDirs(CurrentDirectory + @"\DATA", DataSaveSet.BackUpDestination + @"\DATA", @"\User.sqlite"));
                     // User data includes the Picture folder, so photos always travel with
-                    // User.sdf.
+                    // User.sqlite.
                     DirList.Add(new CFileDirs(CurrentDirectory + @"\Picture", DataSaveSet.BackUpDestination + @"\Picture", null));
                 }
                 if (CB_履歴ファイル_B.Checked) DirList.Add(new CFileDirs(CurrentDirectory + @"\LOG", DataSaveSet.BackUpDestination + @"\LOG", null));
@@ -127,7 +127,7 @@ namespace パソリタイムカード
                 if (CB_ユーザタイプ_R.Checked) DirList.Add(new CFileDirs(DataSaveSet.RestoreDestination + @"\DATA", CurrentDirectory + @"\DATA", @"\UserTypeData.xml"));
                 if (CB_ユーザデータ_R.Checked)
                 {
-                    DirList.Add(new CFileDirs(DataSaveSet.RestoreDestination + @"\DATA", CurrentDirectory + @"\DATA", @"\User.sdf"));
+                    DirList.Add(new CFileDirs(DataSaveSet.RestoreDestination + @"\DATA", CurrentDirectory + @"\DATA", @"\User.sqlite"));
                     DirList.Add(new CFileDirs(DataSaveSet.RestoreDestination + @"\Picture", CurrentDirectory + @"\Picture", null));
                 }
                 if (CB_履歴ファイル_R.Checked) DirList.Add(new CFileDirs(DataSaveSet.RestoreDestination + @"\LOG", CurrentDirectory + @"\LOG", null));
@@ -323,20 +323,20 @@ namespace パソリタイムカード
                         try
                         {
                             // The copy already in the auto destination is filed under its own
-                            // last-write day of month (1–31), e.g. a User.sdf last written on the
+                            // last-write day of month (1–31), e.g. a User.sqlite last written on the
                             // 7th goes to DATA\7, so each day-of-month folder is overwritten a
-                            // month later. This runs before the new User.sdf is queued below, so
+                            // month later. This runs before the new User.sqlite is queued below, so
                             // the old copy is kept before it is replaced; any failure, such as no
                             // earlier copy on the first run, is swallowed so the backup still goes
                             // ahead.
-                            string strDay = File.GetLastWriteTime(DataSaveSet.AutoDestination + @"\DATA\User.sdf").Day.ToString();
+                            string strDay = File.GetLastWriteTime(DataSaveSet.AutoDestination + @"\DATA\User.sqlite").Day.ToString();
                             string UserDataPath = DataSaveSet.AutoDestination + @"\DATA\" + strDay;
                             Directory.CreateDirectory(UserDataPath);
-                            System.IO.File.Copy(DataSaveSet.AutoDestination + @"\DATA\User.sdf", UserDataPath + @"\User.sdf", true);
+                            System.IO.File.Copy(DataSaveSet.AutoDestination + @"\DATA\User.sqlite", UserDataPath + @"\User.sqlite", true);
                         }
                         catch { }
 
-                        DirList.Add(new CFileDirs(CurrentDirectory + @"\DATA", DataSaveSet.AutoDestination + @"\DATA", @"\User.sdf"));
+                        DirList.Add(new CFileDirs(CurrentDirectory + @"\DATA", DataSaveSet.AutoDestination + @"\DATA", @"\User.sqlite"));
                         DirList.Add(new CFileDirs(CurrentDirectory + @"\Picture", DataSaveSet.AutoDestination + @"\Picture", null));
                     }
                     if (DataSaveSet.履歴ファイル_Auto)

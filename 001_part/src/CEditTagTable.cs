@@ -17,6 +17,9 @@ namespace パソリタイムカード
 
         private bool PermitView;
 
+        // 検索条件
+        private Predicate<CUserLogData> Search = cd => true;
+
         public Cカード履歴(bool fPassword)
         {
             InitializeComponent();
@@ -54,8 +57,11 @@ namespace パソリタイムカード
 
         private void B_検索ユーザ番号_Click(object sender, EventArgs e)
         {
-            if (!string.IsNullOrEmpty(TB_検索ユーザ番号.Text))
+            // Zero counts as "not entered", as in the user list.
+            int StaffNumber = CFunction.ObjectToInt(TB_検索ユーザ番号.Text);
+            if (StaffNumber != 0)
             {
+                Search = cd => cd.StaffNumber == StaffNumber;
                 L_検索内容.Text = "ユーザ番号 検索結果表示";
                 ReView();
             }
@@ -69,6 +75,9 @@ namespace パソリタイムカード
         {
             if (!string.IsNullOrEmpty(TB_検索所属.Text))
             {
+                // Partial match, ignoring case, as the user list's LIKE does.
+                string 所属 = TB_検索所属.Text;
+                Search = cd => cd.UserName.Division.IndexOf(所属, StringComparison.OrdinalIgnoreCase) >= 0;
                 L_検索内容.Text = "所属 検索結果表示";
                 ReView();
             }
@@ -82,6 +91,8 @@ namespace パソリタイムカード
         {
             if (!string.IsNullOrEmpty(TB_検索名前.Text))
             {
+                string 名称 = TB_検索名前.Text;
+                Search = cd => cd.UserName.Name.IndexOf(名称, StringComparison.OrdinalIgnoreCase) >= 0;
                 L_検索内容.Text = "名称 検索結果表示";
                 ReView();
             }
@@ -93,6 +104,7 @@ namespace パソリタイムカード
 
         private void B_全表示_Click(object sender, EventArgs e)
         {
+            Search = cd => true;
             L_検索内容.Text = "全表示";
             ReView();
         }
@@ -131,7 +143,7 @@ namespace パソリタイムカード
                 // The whole day is reloaded from its file on every call.
                 List<CUserLogData> UserLogList = CAction.Action.LogAction.GetUserLogList(DTP_Date.Value.Date);
                 DGB_履歴データ.Rows.Clear();
-                foreach (CUserLogData cd in UserLogList)
+                foreach (CUserLogData cd in UserLogList.FindAll(Search))
                 {
                     // The hidden first column holds the CUserLogData object itself, which the
                     // user-data button reads back.
