@@ -138,9 +138,8 @@ namespace パソリタイムカード
 					WorkOverTimeSum += wd.WorkOverTime;
 				}
 
-				// The total row sits after the last day; its format shows whole hours, so a sum of
-				// 1 day 2:30 shows as "2 : 30".
-				DGB_登録データ.Rows.Add("", "", "", "", "", "", "", "", "計", WorkTimeSum.ToString("h\\ \\:\\ mm"), WorkOverTimeSum.ToString("h\\ \\:\\ mm"));
+				// The total row sits after the last day; a sum of 1 day 2:30 shows as "26 : 30".
+				DGB_登録データ.Rows.Add("", "", "", "", "", "", "", "", "計", CWorkData.GetTimeString(WorkTimeSum), CWorkData.GetTimeString(WorkOverTimeSum));
 			}
 
 			DGB_登録データ.CurrentCell = null;
@@ -170,16 +169,9 @@ namespace パソリタイムカード
 			// ViewDayCount are excluded.
 			if ((e.RowIndex >= 0) && (e.RowIndex < ViewDayCount))
 			{
-				bool New = false;
 				CWorkData wd = (CWorkData)DGB_登録データ.Rows[e.RowIndex].Cells["C_Object"].Value;
-
-				// A row built for a day with no record is marked as existing before editing, so
-				// saving adds it instead of updating.
-				if (!wd.Exist)
-				{
-					wd.Exist = true;
-					New = true;
-				}
+				// A row built for a day with no record is added on saving instead of updated.
+				bool New = !wd.Exist;
 				using (CTimeModify F = new CTimeModify(wd))
 				{
 					if (F.ShowDialog() == DialogResult.OK)
