@@ -63,7 +63,7 @@ namespace パソリタイムカード
 
             // The dialog's starting values come from the last selected row only; with no rows
             // selected, Count - 1 is -1 and the indexer throws.
-            CUserData ud = (CUserData)SelectedRows[SelectedRows.Count - 1].Cells["C_UserData"].Value;
+            CUserData ud = (CUserData)SelectedRows[SelectedRows.Count - 1].Cells["C_Object"].Value;
 
             this.CB_無効.Checked = ud.InvalidCard;
 
@@ -126,8 +126,8 @@ namespace パソリタイムカード
 
             foreach (DataGridViewRow row in this.SelectedRows)
             {
-                var ud = (CUserData)row.Cells["C_UserData"].Value;
-                // Rows whose C_UserData cell is null are skipped and are not added to
+                var ud = (CUserData)row.Cells["C_Object"].Value;
+                // Rows whose C_Object cell is null are skipped and are not added to
                 // ChangedDataList.
                 if (ud != null)
                 {
