@@ -24,7 +24,8 @@ namespace パソリタイムカード
 
         public void SetID(string TagID)
         {
-            // In new-card mode the dialog stays open but hidden, and カードID読込 stays set.
+            // The dialog takes one card: it hides, hands the card on and ends with OK.
+            カードID読込 = null;
             this.Visible = false;
 
             if (UD == null)
@@ -38,17 +39,14 @@ namespace パソリタイムカード
             }
             else
             {
-                // Editing an existing person ends the dialog with OK after registration.
-                カードID読込 = null;
-
 				using (Cユーザデータ登録 dlg = new Cユーザデータ登録(TagID, UD))
                 {
 					if (dlg.ShowDialog() == DialogResult.OK)
 					{
 					}
 				}
-                DialogResult = DialogResult.OK;
             }
+            DialogResult = DialogResult.OK;
         }
 
         private void B_OK_Click(object sender, System.EventArgs e)
