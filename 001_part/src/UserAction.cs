@@ -501,7 +501,7 @@ namespace パソリタイムカード
             while (!string.IsNullOrEmpty(ReadData = CFile.CSVDataLoad(FileInData.CSVFile)))
             {
                 //  CSVファイルでは1つの値にカンマ と 改行 を含むことができません。
-                string[] NReadData = ReadData.Split(',');
+                string[] NReadData = ReadData.TrimStart('\uFEFF').Split(',');
                 // Rows with fewer than 13 fields are skipped; extra fields are ignored. Export
                 // ends each line with a comma, giving 14 fields.
                 if (NReadData.Length < CFileInData.ColumNo)
