@@ -25,8 +25,7 @@ namespace パソリタイムカード
                 if (ReadTagData.UserData.StaffNumber > 0)
                 {
                     Work_DB.SetupByStaff(ReadTagData.UserData.StaffNumber);
-                    // The lookup uses the shifted read time, while a new record takes its date
-                    // from the unshifted read time.
+                    // Both the lookup and a new record use the shifted read time's date.
                     CWorkData cd = Work_DB.LoadData(ReadTagData.ReadTimeShift);
                     if (!cd.Exist)
                     {

@@ -49,7 +49,7 @@ namespace パソリタイムカード
         internal CWorkData(CReadTagData ReadTagData)
         {
             Exist = true;
-            Date = ReadTagData.ReadTime.Date;
+            Date = ReadTagData.ReadTimeShift.Date;
             DayOfWeek = ReadTagData.ReadTimeShift.DayOfWeek;
             StaffNumber = ReadTagData.UserData.StaffNumber;
             Division = ReadTagData.UserData.UserName.Division;

@@ -24,7 +24,8 @@ namespace パソリタイムカード
 
         public void SetID(string TagID)
         {
-            // In new-card mode the dialog stays open but hidden, and カードID読込 stays set.
+            // One card per dialog: later cards go back to the normal tap.
+            カードID読込 = null;
             this.Visible = false;
 
             if (UD == null)
@@ -39,8 +40,6 @@ namespace パソリタイムカード
             else
             {
                 // Editing an existing person ends the dialog with OK after registration.
-                カードID読込 = null;
-
 				using (Cユーザデータ登録 dlg = new Cユーザデータ登録(TagID, UD))
                 {
 					if (dlg.ShowDialog() == DialogResult.OK)
