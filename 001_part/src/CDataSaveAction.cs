@@ -202,9 +202,9 @@ namespace パソリタイムカード
 
     public class CFileDirs
     {
-        public string Target;
-        public string Destination;
-        public string FileName;
+        internal string Target;
+        internal string Destination;
+        internal string FileName;
 
         public CFileDirs(string _Target, string _Destination, string _FileName)
         {
