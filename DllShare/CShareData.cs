@@ -49,7 +49,8 @@ namespace DllShare
 
         /// <summary>
         /// The trial check: the first start's date is kept in the program's registry key; once more
-        /// than TrialDays have passed since then, the user is told and the program ends.
+        /// than TrialDays have passed since then, or when it lies after today, the user is told and
+        /// the program ends.
         /// </summary>
         public void OpenCheck()
         {
@@ -70,7 +71,7 @@ namespace DllShare
                     First = Today;
                     key.SetValue("FirstStartDate", First.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture));
                 }
-                return (Today - First).TotalDays > TrialDays;
+                return First > Today || (Today - First).TotalDays > TrialDays;
             }
         }
     }

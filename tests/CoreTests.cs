@@ -60,6 +60,15 @@ namespace Tests
         }
 
         [Fact]
+        public void UserTypes_OverwriteTakesTheNewSeparateTime()
+        {
+            var Types = CAction.Action.UserAction.UserTypeAction;
+            Types.AddOrUpdate(new CUserTypeData { UserTypeName = "Part", SeparateTime = new TimeSpan(6, 0, 0) });
+            Types.AddOrUpdate(new CUserTypeData { UserTypeName = "Part", SeparateTime = new TimeSpan(2, 0, 0) });
+            Assert.Equal(new TimeSpan(2, 0, 0), Assert.Single(CUserTypeDataBackup.LoadFile(), x => x.UserTypeName == "Part").SeparateTime);
+        }
+
+        [Fact]
         public void Trial_EndsAfterTheTrialDays()
         {
             var ShareData = Cバージョン情報.GetShareData();
@@ -71,6 +80,7 @@ namespace Tests
             Assert.False(ShareData.TrialExpired(First));
             Assert.False(ShareData.TrialExpired(First.AddDays(30)));
             Assert.True(ShareData.TrialExpired(First.AddDays(31)));
+            Assert.True(ShareData.TrialExpired(First.AddDays(-1)));
         }
 
         [Fact]

@@ -66,6 +66,36 @@ namespace Tests
         }
 
         [Fact]
+        public void DayChange_KeepsLogsOfTheLastYear_InDataAndAutoBackup()
+        {
+            string Destination = Path.Combine(Path.GetTempPath(), "history-log-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Destination + "/LOG");
+            foreach (var Name in new[] { "LOG261231", "LOG260102", "LOG251231" }) File.WriteAllText(TestEnv.DataPath + "/LOG/" + Name + ".sqlite", "");
+            // The backup's cleanup counts from the clock, the data folder's from the day opened.
+            string Old = Destination + "/LOG/LOG" + DateTime.Now.AddDays(-366).ToString("yyMMdd") + ".sqlite";
+            string Young = Destination + "/LOG/LOG" + DateTime.Now.AddDays(-364).ToString("yyMMdd") + ".sqlite";
+            File.WriteAllText(Old, "");
+            File.WriteAllText(Young, "");
+            CDataSave.DataSaveSet = new CDataSaveSet { AutoSave = true, 履歴ファイル_Auto = true, AutoDestination = Destination };
+            var LogAction = new CLogAction();
+            try
+            {
+                LogAction.Setup(new DateTime(2027, 1, 1, 0, 0, 5));
+                for (int i = 0; i < 100 && (File.Exists(TestEnv.DataPath + "/LOG/LOG251231.sqlite") || !File.Exists(Destination + "/LOG/LOG270101.sqlite")); i++) Thread.Sleep(100);
+                Assert.False(File.Exists(TestEnv.DataPath + "/LOG/LOG251231.sqlite"));
+                Assert.True(File.Exists(TestEnv.DataPath + "/LOG/LOG261231.sqlite"));
+                Assert.True(File.Exists(TestEnv.DataPath + "/LOG/LOG260102.sqlite"));
+                Assert.False(File.Exists(Old));
+                Assert.True(File.Exists(Young));
+            }
+            finally
+            {
+                LogAction.Log_DB.CloseDB();
+                CDataSave.DataSaveSet = new CDataSaveSet();
+            }
+        }
+
+        [Fact]
         public void AutoBackup_CopiesUserDatabaseAndPictures()
         {
             string Destination = Path.Combine(Path.GetTempPath(), "history-auto-" + Guid.NewGuid().ToString("N"));

@@ -69,6 +69,24 @@ namespace Tests
         }
 
         [Fact]
+        public void Tap_ChimeFileMissing_TapIsStillLogged()
+        {
+            CAction.MainViewData.CardDetectChime = true;
+            CAction.MainViewData.CardDetectChimeFile = "/nonexistent/chime.wav";
+            try
+            {
+                var day = new DateTime(2026, 9, 4, 9, 0, 0);
+                Tap("7003", day);
+                System.Threading.Thread.Sleep(500);
+                Assert.Single(CAction.Action.LogAction.GetUserLogList(day), t => t.TagID == "7003");
+            }
+            finally
+            {
+                CAction.MainViewData.CardDetectChime = false;
+            }
+        }
+
+        [Fact]
         public void Tap_UnregisteredCard_LogsStaffZeroWithoutWorkFile()
         {
             var day = new DateTime(2026, 9, 2, 9, 0, 0);

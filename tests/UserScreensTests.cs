@@ -180,11 +180,15 @@ namespace Tests
         }
 
         [Fact]
-        public void CardSwap_MovesTheUserAndPhotoToTheNewCard()
+        public void CardSwap_MovesTheUserAndPhotoToTheNewCard_ATakenCardIsRefused()
         {
             User("7241", 741, "Swapped");
+            User("7243", 743, "Taken");
             Photo(CUserAction.GetPictureFileName("7241"));
-            CAction.Action.UserAction.ChgUserCard("7242", "7241");
+            Assert.Equal(ANSWER_CODE.SameTagID, CAction.Action.UserAction.ChgUserCard("7243", "7241"));
+            Assert.Equal(741, Db.LoadData("7241").StaffNumber);
+            Assert.Equal(ANSWER_CODE.AddOK, CAction.Action.UserAction.ChgUserCard("7241", "7241"));
+            Assert.Equal(ANSWER_CODE.AddOK, CAction.Action.UserAction.ChgUserCard("7242", "7241"));
             Assert.Null(Db.LoadData("7241"));
             Assert.Equal(741, Db.LoadData("7242").StaffNumber);
             Assert.False(File.Exists(CUserAction.GetPictureFileName("7241")));

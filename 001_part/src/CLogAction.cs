@@ -15,7 +15,7 @@ namespace パソリタイムカード
         /// <summary>
         /// Number of days to keep logs, counted back from the date passed to Setup.
         /// </summary>
-        internal static int PreserveTermByDate;  // ログ保存期間
+        internal static int PreserveTermByDate = 365;  // ログ保存期間
 
         protected DateTime DBT_DateTime;
         internal CLog_SQLite Log_DB = new CLog_SQLite();
@@ -73,7 +73,7 @@ namespace パソリタイムカード
             // The date format gives a six-digit number, for example 24 June 15 becomes 240615. The
             // number is then compared with the digits in each file name.
             DateTime BaseDate = _Date - new TimeSpan(PreserveTermByDate, 0, 0, 0);
-            int iFarDate = CFunction.ObjectToInt(BaseDate.ToString("yyMMdd")) - 365;
+            int iFarDate = CFunction.ObjectToInt(BaseDate.ToString("yyMMdd"));
             string sDir = CApp.GetUserAppDataPath() + "\\LOG";
             IEnumerable<string> dd = System.IO.Directory.EnumerateFiles(sDir);
             // Skips the directory path and its separator, so that name positions are counted from

@@ -191,10 +191,11 @@ namespace パソリタイムカード {
 		internal void OnReadTag(CReadTagData ReadTagData) {
 			if (CAction.MainViewData.CardDetectChime) {	//オプションの状況次第でチャイムを鳴らす
 				// Chime failures such as a missing or unreadable sound file are swallowed so that
-				// a card read is still displayed.
+				// a card read is still displayed; Load reads the file here, inside the try.
 				try {
 					using (SoundPlayer Player = new SoundPlayer()) {
 						Player.SoundLocation = CAction.MainViewData.CardDetectChimeFile;
+						Player.Load();
 						Player.Play();
 					}
 				} catch {

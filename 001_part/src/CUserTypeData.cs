@@ -168,14 +168,15 @@ namespace パソリタイムカード
             return UserTypeName;
         }
         /// <summary>
-        /// Only the name, work time and breaks are taken, by reference, so Data1 then shares the
-        /// CTimeSpan objects of Data2. SeparateTime is left as it was.
+        /// The name, work time, breaks and SeparateTime are taken; the times by reference, so Data1
+        /// then shares the CTimeSpan objects of Data2.
         /// </summary>
         public static void Copy(CUserTypeData Data1, CUserTypeData Data2)
         {
             Data1.UserTypeName = Data2.UserTypeName;
             Data1.WorkTime = Data2.WorkTime;
             Data1.BreakTime = Data2.BreakTime;
+            Data1.SeparateTime = Data2.SeparateTime;
         }
         /// <summary>
         /// WorkTime.Span is recomputed from End minus Start before breaks are taken off. Without

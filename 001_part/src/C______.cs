@@ -65,10 +65,11 @@ namespace パソリタイムカード
 		private void B_Confirm_Click(object sender, EventArgs e)
 		{
 			// Any failure to play, such as an empty or missing path, is ignored so the check
-			// button never raises an error.
+			// button never raises an error; Load reads the file here, inside the try.
 			try {
 				using(SoundPlayer Player = new SoundPlayer()) {
 					Player.SoundLocation = this.TB_Sound.Text;
+					Player.Load();
 					Player.Play();
 				}
 			} catch {

@@ -112,7 +112,12 @@ namespace パソリタイムカード
         internal ANSWER_CODE ChgUserCard(string TagID, string OldTagID)
         {
             // STagID is the primary key, so a card change is a delete plus an insert under the new
-            // ID. Deleting first lets Add succeed when the new ID equals the old one.
+            // ID. A new ID held by another record is refused before anything is deleted; deleting
+            // first lets Add succeed when the new ID equals the old one.
+            if (TagID != OldTagID && User_DB.LoadByID(TagID) != null)
+            {
+                return ANSWER_CODE.SameTagID;
+            }
             var ud = User_DB.Load(OldTagID);
             User_DB.Delete(OldTagID);
             ud.TagID = TagID;
