@@ -22,6 +22,11 @@ namespace DllSQLite
             {
                 Cmd.Dispose();
             }
+            // The connection and its database file are released as well.
+            if (Conn != null)
+            {
+                Conn.Dispose();
+            }
         }
 
     #region "SQL基本部分"

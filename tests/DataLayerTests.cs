@@ -31,6 +31,10 @@ namespace Tests
             Assert.Equal(ANSWER_CODE.ChangeOK, db.Update(UD));
             Assert.Equal("Changed", db.LoadByID("9001").UserName.Name);
             Assert.Single(db.Reads("WHERE StaffNumber = 901"));
+            // Nothing stored is not reported as stored: an update of a card not in the table, and
+            // an insert that fails because no database is open.
+            Assert.Equal(ANSWER_CODE.NULL, db.Update(User("9002", 903, "Missing")));
+            Assert.Equal(ANSWER_CODE.DBError, new CUser_SQLite().AddOrChange(User("9003", 904, "No file")));
             db.Delete("9001");
             Assert.Null(db.LoadData("9001"));
             Assert.True(File.Exists(TestEnv.DataPath + "/DATA/User.sqlite"));

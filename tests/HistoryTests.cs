@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -108,6 +109,13 @@ namespace Tests
                 for (int i = 0; i < 100 && !File.Exists(Destination + "/Picture/931.jpg"); i++) Thread.Sleep(100);
                 Assert.Equal(File.ReadAllBytes(TestEnv.DataPath + "/DATA/User.sqlite"), File.ReadAllBytes(Destination + "/DATA/User.sqlite"));
                 Assert.Equal("photo", File.ReadAllText(Destination + "/Picture/931.jpg"));
+
+                // A locked file is reported; a folder that does not exist yet is not.
+                using (new FileStream(TestEnv.DataPath + "/Picture/931.jpg", FileMode.Open, FileAccess.Read, FileShare.None))
+                {
+                    Assert.NotNull(CDataSaveAction.FileCopy(new List<CFileDirs> { new CFileDirs(TestEnv.DataPath + "/Picture", Destination + "/Locked", null) }));
+                }
+                Assert.Null(CDataSaveAction.FileCopy(new List<CFileDirs> { new CFileDirs(TestEnv.DataPath + "/NoFolder", Destination + "/Locked", null) }));
             }
             finally
             {

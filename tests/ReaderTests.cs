@@ -87,6 +87,26 @@ namespace Tests
         }
 
         [Fact]
+        public void Tap_TodayListDropsRowsOlderThanADay()
+        {
+            Tap("7004", DateTime.Now.AddDays(-2));
+            Tap("7004", DateTime.Now);
+            var Grid = (DataGridView)MainForm().Controls.Find("DGB_履歴データ", true)[0];
+            var Row = Assert.Single(Grid.Rows.Cast<DataGridViewRow>());
+            Assert.True(((CUserLogData)Row.Cells["C_Object"].Value).ReadTime > DateTime.Now.AddDays(-1));
+        }
+
+        [Fact]
+        public void Tap_UserTypeDeleted_IsLoggedWithoutShift()
+        {
+            AddUser("7006", 706, "削除済み");
+            var day = new DateTime(2026, 9, 6, 1, 0, 0);
+            Tap("7006", day);
+            Assert.Single(CAction.Action.LogAction.GetUserLogList(day), t => t.TagID == "7006");
+            Assert.Equal(day.Date, Assert.Single(Month(706, day)).Date);
+        }
+
+        [Fact]
         public void Tap_UnregisteredCard_LogsStaffZeroWithoutWorkFile()
         {
             var day = new DateTime(2026, 9, 2, 9, 0, 0);

@@ -152,6 +152,7 @@ namespace Tests
                 Items.CB_所属.Checked = false;
                 Items.B_OK_Click(null, EventArgs.Empty);
             }
+            CAction.MainViewData.SystemPassword.OffPassword();
             using (var Owner = new Form())
             {
                 Owner.Show();
@@ -166,6 +167,9 @@ namespace Tests
 
                     ((Button)Find("B_全表示")).PerformClick();
                     Assert.Equal(Db.Reads("").Count.ToString(), Find("TB_表示データ数").Text);
+                    // Without the system password the card swap is locked like the other edits.
+                    Assert.False(Find("B_変更").Enabled);
+                    Assert.False(Find("B_入替").Enabled);
                     Find("TB_検索名称").Text = "Findable";
                     ((Button)Find("B_検索名称")).PerformClick();
                     var Row = Assert.Single(Grid.Rows.Cast<DataGridViewRow>());
@@ -187,12 +191,39 @@ namespace Tests
             Photo(CUserAction.GetPictureFileName("7241"));
             Assert.Equal(ANSWER_CODE.SameTagID, CAction.Action.UserAction.ChgUserCard("7243", "7241"));
             Assert.Equal(741, Db.LoadData("7241").StaffNumber);
+            // An old card whose record is gone, as in a list not yet reloaded, moves nothing.
+            Assert.Equal(ANSWER_CODE.NULL, CAction.Action.UserAction.ChgUserCard("7244", "7249"));
+            Assert.Null(Db.LoadData("7244"));
             Assert.Equal(ANSWER_CODE.AddOK, CAction.Action.UserAction.ChgUserCard("7241", "7241"));
             Assert.Equal(ANSWER_CODE.AddOK, CAction.Action.UserAction.ChgUserCard("7242", "7241"));
             Assert.Null(Db.LoadData("7241"));
             Assert.Equal(741, Db.LoadData("7242").StaffNumber);
             Assert.False(File.Exists(CUserAction.GetPictureFileName("7241")));
             Assert.True(File.Exists(CUserAction.GetPictureFileName("7242")));
+        }
+
+        [Fact]
+        public void EditDialog_CancelledPhotoChoiceKeepsThePhoto()
+        {
+            var UD = User("7261", 761, "Pictured", true);
+            Directory.CreateDirectory(TestEnv.DataPath + "/Picture");
+            using (var Bm = new System.Drawing.Bitmap(8, 8))
+            using (var Jpeg = File.Create(CUserAction.GetPictureFileName("7261")))
+            {
+                Bm.Save(Jpeg, System.Drawing.Imaging.ImageFormat.Jpeg);
+            }
+            using (var Dlg = new Cユーザデータ登録(UD))
+            using (var Cancel = new Timer { Interval = 300 })
+            {
+                // The file dialog is cancelled as soon as it shows.
+                Cancel.Tick += (s, e) => Application.OpenForms.Cast<Form>().LastOrDefault(f => f != Dlg && f.Modal)?.Close();
+                Dlg.Show();
+                var Photo = (PictureBox)Dlg.Controls.Find("PB_写真", true).Single();
+                Assert.NotNull(Photo.Image);
+                Cancel.Start();
+                typeof(Cユーザデータ登録).GetMethod("B_写真設定_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Dlg, new object[] { null, EventArgs.Empty });
+                Assert.NotNull(Photo.Image);
+            }
         }
 
         [Fact]

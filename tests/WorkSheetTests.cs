@@ -1,6 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Text;
+using System.Windows.Forms;
 using パソリタイムカード;
 using Xunit;
 
@@ -44,6 +48,35 @@ namespace Tests
             Assert.Equal("1,火,8 : 30,17 : 45,,8 : 30,17 : 45,1 : 00,8 : 15,1 : 15", Lines[2]);
             Assert.Equal("4,金,,,,,,,,", Lines[5]);
             Assert.Equal(",,,,,,,計,26 : 15,5 : 15", Lines[32]);
+        }
+
+        [Fact]
+        public void WorkSheet_DayWithoutRecordEditedAfterACancelIsAdded()
+        {
+            var UD = User("9203", 923);
+            // The time editor is cancelled the first time and confirmed the second.
+            var Answers = new Queue<bool>(new[] { false, true });
+            using (var Sheet = new C勤務表(UD))
+            using (var Editor = new Timer { Interval = 200 })
+            {
+                Editor.Tick += (s, e) =>
+                {
+                    var Edit = Application.OpenForms.OfType<CTimeModify>().FirstOrDefault();
+                    if (Edit == null) return;
+                    if (Answers.Dequeue()) ((Button)Edit.Controls.Find("B_OK", true)[0]).PerformClick(); else Edit.Close();
+                };
+                Sheet.Show();
+                Editor.Start();
+                var DoubleClick = typeof(C勤務表).GetMethod("DGB_登録データ_CellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance);
+                DoubleClick.Invoke(Sheet, new object[] { null, new DataGridViewCellEventArgs(0, 0) });
+                DoubleClick.Invoke(Sheet, new object[] { null, new DataGridViewCellEventArgs(0, 0) });
+            }
+            using (var View = new CWorkView_SQLite())
+            {
+                Assert.True(View.Open(923));
+                Assert.Equal(new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1), Assert.Single(View.ReadByMonth(DateTime.Now)).Date);
+                View.CloseDB();
+            }
         }
 
         [Fact]

@@ -131,8 +131,9 @@ namespace パソリタイムカード
 
                         if (string.IsNullOrEmpty(item.FileName))
                         {
-                            // Errors while enumerating or copying a folder are swallowed. The
-                            // remaining files of that item are skipped, but no error is reported.
+                            // A folder that does not exist yet, such as Picture before the first
+                            // photo, has nothing to copy. Any other error while enumerating or
+                            // copying goes to the catch below and is reported.
                             try
                             {
                                 foreach (string sourceFile in Directory.EnumerateFiles(item.Target))
@@ -159,7 +160,7 @@ namespace パソリタイムカード
                                     }
                                 }
                             }
-                            catch
+                            catch (DirectoryNotFoundException)
                             {
                                 //'データバックアップはしない
                             }

@@ -115,6 +115,7 @@ namespace パソリタイムカード
                 catch (Exception e)
                 {
                     CSystemLog.WriteMessage("CUserLog_DBT_SQLite.Read(SqlCeDataReader) : " + e.Message);
+                    cd.Exist = false;
                 }
                 return cd;
             }
@@ -133,7 +134,7 @@ namespace パソリタイムカード
         {
             // Run on every open. The CREATE and the column additions are expected to leave an
             // existing table unchanged.
-            SQLAction("CREATE TABLE UserLog (Number integer IDENTITY(1,1))");
+            SQLAction("CREATE TABLE UserLog (Number integer PRIMARY KEY AUTOINCREMENT)");
             TableAlter("UserLog", "STagID", "text");
             TableAlter("UserLog", "StaffNumber", "integer");
             TableAlter("UserLog", "ReadTime", "text");

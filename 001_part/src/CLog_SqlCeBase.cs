@@ -14,8 +14,8 @@ namespace パソリタイムカード
         public CLog_SqlCeBase() { }
 
         /// <summary>
-        /// ReadTime is formatted with the current culture's DateTime text, so reading it back
-        /// depends on the database parsing that format.
+        /// ReadTime is written as invariant ISO text with milliseconds, which the datetime column
+        /// parses the same on any culture.
         /// </summary>
         readonly string AddStr = "INSERT INTO UserLog(STagID, StaffNumber, ReadTime, Division, UserName) VALUES ('{0}', '{1}', '{2}', '{3}', '{4}')";
 
@@ -28,7 +28,7 @@ namespace パソリタイムカード
         {
             lock (Semapho)
             {
-                int result = CmdExecuteNonQuery(string.Format(AddStr, SqlText(cd.TagID), cd.StaffNumber, cd.ReadTime, SqlText(cd.UserName.Division), SqlText(cd.UserName.Name)));
+                int result = CmdExecuteNonQuery(string.Format(AddStr, SqlText(cd.TagID), cd.StaffNumber, cd.ReadTime.ToString("yyyy-MM-dd HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture), SqlText(cd.UserName.Division), SqlText(cd.UserName.Name)));
             }
         }
 
@@ -82,6 +82,7 @@ namespace パソリタイムカード
                 catch (Exception e)
                 {
                     DllShare.CSystemLog.WriteMessage("CUserLog_DBT_SqlCe.Read(SqlCeDataReader) : " + e.Message);
+                    ld.Exist = false;
                 }
                 return (ld);
             }

@@ -25,8 +25,9 @@ namespace パソリタイムカード
 			if(UserData != null) {
 				UserTypeData = CAction.Action.UserAction.UserTypeAction.GetUserType(UserData.UserType);
 				// The read time is moved back by the user type's separation time, so a tap shortly
-				// after midnight can count toward the previous work day.
-				ReadTimeShift = ReadTime - UserTypeData.SeparateTime;
+				// after midnight can count toward the previous work day. A type that was deleted or
+				// renamed moves nothing, as for an unknown card.
+				ReadTimeShift = ReadTime - (UserTypeData?.SeparateTime ?? TimeSpan.Zero);
 			} else {
 				// An unknown card keeps its real time as the shifted time.
 				ReadTimeShift = ReadTime;

@@ -89,6 +89,11 @@ namespace パソリタイムカード
 		/// </summary>
 		public void Dispose()
 		{
+			// The card structure of the last poll is freed with the reader.
+			if(Ferica != IntPtr.Zero) {
+				felica_free(Ferica);
+				Ferica = IntPtr.Zero;
+			}
 			if(Pasori != IntPtr.Zero) {
 				pasori_close(Pasori);
 				Pasori = IntPtr.Zero;

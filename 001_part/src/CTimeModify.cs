@@ -61,6 +61,12 @@ namespace パソリタイムカード
             // Fills in the standard start and end hours of the staff member's type and clears both
             // delete boxes.
             CUserTypeData UserType = CAction.Action.UserAction.UserTypeAction.GetUserType(WD.UserType);
+            // The type may have been deleted or renamed since the record was made.
+            if (UserType == null)
+            {
+                MessageBox.Show("ユーザタイプが見つかりません。");
+                return;
+            }
             NUD_StartTime_H.Value = UserType.WorkTime.Start.Hours;
             NUD_StartTime_M.Value = UserType.WorkTime.Start.Minutes;
             NUD_EndTime_H.Value = UserType.WorkTime.End.Hours;

@@ -49,13 +49,14 @@ namespace パソリタイムカード
 		{
 			DateTime Now = DateTime.Now;
 			// Rows older than one day from now are dropped; a tap at 9:00 yesterday goes once it
-			// is after 9:00 today.
+			// is after 9:00 today. The age comes from the row's log object, since the time column
+			// shows only hour and minute.
 			TimeSpan Span = new TimeSpan(1, 0, 0, 0);//1日
 			// Rows are appended in tap order, so the oldest is always at index 0 and the loop
 			// stops at the first recent row.
 			while(true) {
 				if(DGB_履歴データ.Rows.Count > 0) {
-					if(Now - DllShare.CFunction.ObjectToDateTime(DGB_履歴データ.Rows[0].Cells["C_時刻"].Value) > Span) {
+					if(Now - ((CUserLogData)DGB_履歴データ.Rows[0].Cells["C_Object"].Value).ReadTime > Span) {
 						DGB_履歴データ.Rows.RemoveAt(0);
 					} else {
 						break;

@@ -118,8 +118,9 @@ namespace パソリタイムカード
                 catch (Exception e)
                 {
                     DllShare.CSystemLog.WriteMessage("CUserData_DBT_SqlCe.Reads() : " + e.Message);
+                    // A failed query gives null, which the callers report.
+                    return (null);
                 }
-                // On any error the rows read so far are returned, never null.
                 return (users);
             }
         }
@@ -173,14 +174,15 @@ namespace パソリタイムカード
                 try
                 {
                     int result = CmdExecuteNonQuery(GetAddString(UD));
-                    return (ANSWER_CODE.AddOK);
+                    // CmdExecuteNonQuery gives 0 for a failed insert.
+                    return (result > 0 ? ANSWER_CODE.AddOK : ANSWER_CODE.DBError);
                 }
                 catch (Exception e)
                 {
                     DllShare.CSystemLog.WriteMessage("CUserData_DBT_SqlCe.Add() : " + e.Message);
-                    // A failed insert is reported as SameTagID, which makes AddOrChange retry it
+                    // A failed insert is reported as DBError, so AddOrChange does not retry it
                     // as an update.
-                    return (ANSWER_CODE.SameTagID);
+                    return (ANSWER_CODE.DBError);
                 }
             }
         }
@@ -196,7 +198,8 @@ namespace パソリタイムカード
             lock (Semapho)
             {
                 int result = CmdExecuteNonQuery(GetUpDateString(UD));
-                return (ANSWER_CODE.ChangeOK);
+                // No row changed: the tag ID is not in the table, or the command failed.
+                return (result > 0 ? ANSWER_CODE.ChangeOK : ANSWER_CODE.NULL);
             }
         }
 

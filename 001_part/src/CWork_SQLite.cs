@@ -231,6 +231,8 @@ namespace パソリタイムカード
             {
                 if (StaffNumber != 0)
                     CloseDB();
+                // Cleared until the new file is open, so a failed open is retried next time.
+                StaffNumber = 0;
                 string filename = GetWorkFileName(_StaffNumber);
                 DBSetup(filename);
                 StaffNumber = _StaffNumber;

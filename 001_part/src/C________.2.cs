@@ -208,9 +208,9 @@ namespace パソリタイムカード
                         if (UFD.Picture.Length < 90000) { break; }
                         s.Height = s.Height / 2;
                         s.Width = s.Width / 2;
-                        // The previous bitmap is replaced without being disposed; only the last
+                        // The previous bitmap is disposed once the halved one is made; the last
                         // one is disposed after the loop.
-                        bm = new Bitmap(bm, s);
+                        using (Bitmap Old = bm) bm = new Bitmap(Old, s);
                         // The stream is truncated before the next Save so the retry does not
                         // append to the oversized JPEG.
                         UFD.Picture.SetLength(0);
@@ -285,13 +285,10 @@ namespace パソリタイムカード
             f.Filter = "Image Files(*.BMP;*.JPG;*.JPEG;*.GIF)|*.BMP;*.JPG;*.JPEG;*.GIF|All files (*.*)|*.* ";
             using (f)
             {
+                // Cancel keeps the photo shown; 写真削除 clears it.
                 if (f.ShowDialog() == DialogResult.OK)
                 {
                     PB_写真.SetImage(f.FileName);
-                }
-                else
-                {
-                    PB_写真.Image = null;
                 }
             }
         }

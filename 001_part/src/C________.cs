@@ -656,6 +656,7 @@ namespace パソリタイムカード
             B_勤務表.Enabled = Check & ChkPassword;
             B_追加.Enabled = Check & ChkPassword;
             B_変更.Enabled = Check & ChkPassword;
+            B_入替.Enabled = Check & ChkPassword;
             CB_削除可.Enabled = Check & ChkPassword;
             // Delete is allowed only when 削除可 is both enabled and checked.
             B_削除.Enabled = CB_削除可.Enabled & CB_削除可.Checked;

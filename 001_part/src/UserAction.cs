@@ -119,6 +119,12 @@ namespace パソリタイムカード
                 return ANSWER_CODE.SameTagID;
             }
             var ud = User_DB.Load(OldTagID);
+            // An old ID whose record is gone, e.g. deleted while the list still showed it, has
+            // nothing to move.
+            if (ud == null)
+            {
+                return ANSWER_CODE.NULL;
+            }
             User_DB.Delete(OldTagID);
             ud.TagID = TagID;
             var Answer = User_DB.Add(ud);
@@ -433,6 +439,7 @@ namespace パソリタイムカード
                 }
                 else
                 {
+                    FileInData.CSVFile.Close();
                     return;
                 }
             }
@@ -869,7 +876,7 @@ namespace パソリタイムカード
 
         /// <summary>
         /// st is placed between the table name and ORDER BY, so it must be a WHERE clause or empty.
-        /// The result is never null: on error it holds the rows read so far.
+        /// The result is null when the query fails.
         /// </summary>
         public List<CUserData> Reads(string st)
         {
@@ -899,6 +906,7 @@ namespace パソリタイムカード
                 catch (System.Exception e)
                 {
                     CSystemLog.WriteMessage("CUserData_DBT_SQLite.Reads() : " + e.Message);
+                    return null;
                 }
 
                 return UDs;
@@ -937,8 +945,8 @@ namespace パソリタイムカード
 
         public ANSWER_CODE AddOrChange(CUserData UD)
         {
-            // Add returns SameTagID both for an existing TagID and for a failed insert, and either
-            // case is retried as an update.
+            // Add returns SameTagID only for an existing TagID, which is retried as an update; a
+            // failed insert is DBError.
             var ret = Add(UD);
             if (ret == ANSWER_CODE.SameTagID)
             {
@@ -962,12 +970,13 @@ namespace パソリタイムカード
                 try
                 {
                     int cnt = CmdExecuteNonQuery(GetAddString(UD));
-                    return ANSWER_CODE.AddOK;
+                    // CmdExecuteNonQuery gives 0 for a failed insert.
+                    return cnt > 0 ? ANSWER_CODE.AddOK : ANSWER_CODE.DBError;
                 }
                 catch (System.Exception e)
                 {
                     CSystemLog.WriteMessage("CUserData_DBT_SQLite.Add() : " + e.Message);
-                    return ANSWER_CODE.SameTagID;
+                    return ANSWER_CODE.DBError;
                 }
             }
         }
@@ -977,9 +986,8 @@ namespace パソリタイムカード
             //多重アクセス防止 lockブロック の中に処理を記述
             lock (Semapho)
             {
-                CmdExecuteNonQuery(GetUpDateString(UD));
-                // Reported even when no row has this TagID.
-                return ANSWER_CODE.ChangeOK;
+                // No row changed: no row has this TagID, or the command failed.
+                return CmdExecuteNonQuery(GetUpDateString(UD)) > 0 ? ANSWER_CODE.ChangeOK : ANSWER_CODE.NULL;
             }
         }
 

@@ -22,6 +22,11 @@ namespace DllSqlCe
             {
                 Cmd.Dispose();
             }
+            // The connection and its database file are released as well.
+            if (Conn != null)
+            {
+                Conn.Dispose();
+            }
         }
 
     #region "SQL基本部分"
@@ -105,7 +110,7 @@ namespace DllSqlCe
             {
                 // Creates the file only when it is missing; the return value is true just in that
                 // case, though the connection is opened either way.
-                var Engine = new SqlCeEngine(GetConnectString(FileName));
+                using var Engine = new SqlCeEngine(GetConnectString(FileName));
                 Engine.CreateDatabase();
                 ret = true;
             }
@@ -133,8 +138,8 @@ namespace DllSqlCe
             try
             {
                 // Uses its own command outside the lock, so it does not touch the shared Cmd, and
-                // any error is reported only as false.
-                var Com = Conn.CreateCommand();
+                // any error is reported only as false. The command is disposed after the call.
+                using var Com = Conn.CreateCommand();
                 Com.CommandText = ST;
                 Com.ExecuteNonQuery();
                 return true;
@@ -148,9 +153,9 @@ namespace DllSqlCe
         protected bool TableAlter(string TableName, string ColumnName, string Type)
         {
             // Tries ADD first; if that fails, for example because the column already exists, it
-            // tries MODIFY to change the type instead.
+            // tries ALTER COLUMN to change the type instead.
             if (SQLAction("ALTER TABLE " + TableName + " ADD " + ColumnName + " " + Type)) return true;
-            if (SQLAction("ALTER TABLE " + TableName + " MODIFY " + ColumnName + " " + Type)) return true;
+            if (SQLAction("ALTER TABLE " + TableName + " ALTER COLUMN " + ColumnName + " " + Type)) return true;
             return false;
         }
     }
