@@ -16,7 +16,7 @@ namespace DllSQLite
             Dispose(true);
         }
 
-        protected virtual void Dispose(bool flag)
+        protected virtual void Dispose(bool disposing)
         {
             if (Cmd != null)
             {

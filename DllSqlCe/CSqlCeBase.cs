@@ -16,7 +16,7 @@ namespace DllSqlCe
             Dispose(true);
         }
 
-        protected virtual void Dispose(bool flag)
+        protected virtual void Dispose(bool disposing)
         {
             if (Cmd != null)
             {

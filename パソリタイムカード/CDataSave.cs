@@ -165,36 +165,36 @@ namespace パソリタイムカード
         /// </summary>
         private string Restore(List<CFileDirs> DirList)
         {
-            CMessage CMessage = new CMessage("データ復元中", 0);
+            CMessage Message = new CMessage("データ復元中", 0);
             string strResult = null;
             
-            foreach (CFileDirs CFileDirs in DirList)
+            foreach (CFileDirs FileDirs in DirList)
             {
                 try
                 {
                     // A null or empty FileName means the whole folder is copied, top level only;
                     // otherwise only the one named file, whose name already begins with a
                     // backslash.
-                    if (string.IsNullOrEmpty(CFileDirs.FileName))
+                    if (string.IsNullOrEmpty(FileDirs.FileName))
                     {
-                        if (!string.IsNullOrEmpty(CFileDirs.Destination))
+                        if (!string.IsNullOrEmpty(FileDirs.Destination))
                         {
-                            Directory.CreateDirectory(CFileDirs.Destination);
-                            IEnumerable<string> Files = Directory.EnumerateFiles(CFileDirs.Target);
-                            foreach (string File in Files)
+                            Directory.CreateDirectory(FileDirs.Destination);
+                            IEnumerable<string> Files = Directory.EnumerateFiles(FileDirs.Target);
+                            foreach (string SourceFile in Files)
                             {
                                 // The target path is swapped for the destination by plain string
                                 // replacement, so the destination name is built only from the part
                                 // after the target folder.
-                                string Destination = File.Replace(CFileDirs.Target, CFileDirs.Destination);
-                                System.IO.File.Copy(File, Destination, true);
+                                string Destination = SourceFile.Replace(FileDirs.Target, FileDirs.Destination);
+                                File.Copy(SourceFile, Destination, true);
                             }
                         }
                     }
                     else
                     {
-                        Directory.CreateDirectory(CFileDirs.Destination);
-                        System.IO.File.Copy(CFileDirs.Target + CFileDirs.FileName, CFileDirs.Destination + CFileDirs.FileName, true);
+                        Directory.CreateDirectory(FileDirs.Destination);
+                        File.Copy(FileDirs.Target + FileDirs.FileName, FileDirs.Destination + FileDirs.FileName, true);
                     }
                 }
                 catch (Exception e)
@@ -208,7 +208,7 @@ namespace パソリタイムカード
             }
             // The progress message is closed on both the success and the failure path, since
             // exceptions are caught inside the loop.
-            DllShare.CMessage.ViewOff(CMessage);
+            CMessage.ViewOff(Message);
             
             return strResult;
         }

@@ -30,7 +30,7 @@ namespace パソリタイムカード
             Dispose(true);
         }
 
-        protected virtual void Dispose(bool flag)
+        protected virtual void Dispose(bool disposing)
         {
             if (Message != null)
             {

@@ -75,22 +75,22 @@ namespace パソリタイムカード
             DateTime BaseDate = _Date - new TimeSpan(PreserveTermByDate, 0, 0, 0);
             int iFarDate = CFunction.ObjectToInt(BaseDate.ToString("yyMMdd"));
             string sDir = CApp.GetUserAppDataPath() + "\\LOG";
-            IEnumerable<string> dd = System.IO.Directory.EnumerateFiles(sDir);
+            IEnumerable<string> LogFiles = System.IO.Directory.EnumerateFiles(sDir);
             // Skips the directory path and its separator, so that name positions are counted from
             // the start of the file name.
-            int st = sDir.Length + 1;
-            foreach (string ss in dd)
+            int LogDirLen = sDir.Length + 1;
+            foreach (string LogFile in LogFiles)
             {
                 // Only files whose names start with "LOG" are considered. The next six characters
                 // are read as the date digits.
-                string sn = ss.Substring(st, 3);
-                if (sn == "LOG")
+                string Head = LogFile.Substring(LogDirLen, 3);
+                if (Head == "LOG")
                 {
                     //年月日に変換
-                    int y = CFunction.ObjectToInt(ss.Substring(st + 3, 6));
-                    if (iFarDate > y)
+                    int YYMMDD = CFunction.ObjectToInt(LogFile.Substring(LogDirLen + 3, 6));
+                    if (iFarDate > YYMMDD)
                     {
-                        CFile.DeleteFile(ss);
+                        CFile.DeleteFile(LogFile);
                     }
                 }
             }

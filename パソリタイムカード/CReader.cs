@@ -55,7 +55,7 @@ namespace パソリタイムカード
 		static extern int felica_read_without_encryption02(IntPtr f, int servicecode, int mode, byte addr, byte[] data);
 
 		private IntPtr Pasori = IntPtr.Zero;
-		private IntPtr Ferica = IntPtr.Zero;
+		private IntPtr Felica = IntPtr.Zero;
 		/// <summary>
 		/// //////////////////////////////////////////////////
 		/// </summary>
@@ -90,9 +90,9 @@ namespace パソリタイムカード
 		public void Dispose()
 		{
 			// The card structure of the last poll is freed with the reader.
-			if(Ferica != IntPtr.Zero) {
-				felica_free(Ferica);
-				Ferica = IntPtr.Zero;
+			if(Felica != IntPtr.Zero) {
+				felica_free(Felica);
+				Felica = IntPtr.Zero;
 			}
 			if(Pasori != IntPtr.Zero) {
 				pasori_close(Pasori);
@@ -153,8 +153,8 @@ namespace パソリタイムカード
 				byte[] Bs = new byte[8];
 				// The 8-byte IDm is reversed so BitConverter, which reads little-endian, yields
 				// the card number with the first byte most significant.
-				for(int i1 = 0; i1 < 8; i1++) {
-					Bs[i1] = IDM[7 - i1];
+				for(int i = 0; i < 8; i++) {
+					Bs[i] = IDM[7 - i];
 				}
 				CReadTagData Data = new CReadTagData(CFunction.ObjectToString(BitConverter.ToUInt64(Bs, 0)), DateTime.Now);
 				// A new card is logged; a repeat only updates the card-on display once, when the
@@ -185,11 +185,11 @@ namespace パソリタイムカード
 		{
 			// The previous poll result is freed before polling again; 0xffff polls for any system
 			// code.
-			felica_free(Ferica);
-			Ferica = felica_polling(Pasori, 0xffff, 0, 0);
-			if(Ferica != IntPtr.Zero) {
+			felica_free(Felica);
+			Felica = felica_polling(Pasori, 0xffff, 0, 0);
+			if(Felica != IntPtr.Zero) {
 				byte[] DatAr = new byte[8];
-				felica_getidm(Ferica, DatAr);
+				felica_getidm(Felica, DatAr);
 				return DatAr;
 			} else {
 				return null;

@@ -191,13 +191,13 @@ namespace パソリタイムカード
             string old = Microsoft.VisualBasic.FileSystem.CurDir();
 
             // The save dialog can change the current directory. It is put back afterwards.
-            FileOut1();
+            FileOut();
 
             // カレントフォルダを元に戻しておく
             Microsoft.VisualBasic.FileSystem.ChDir(old);
         }
 
-        private void FileOut1()
+        private void FileOut()
         {
             using (SaveFileDialog sfd = new SaveFileDialog
             {

@@ -28,10 +28,10 @@ namespace パソリタイムカード
         {
             // The add, edit and delete buttons are enabled only when the system password check
             // passes; viewing stays open to everyone.
-            bool flag = CAction.MainViewData.SystemPassword.ChkPassword();
-            B_追加.Enabled = flag;
-            B_変更.Enabled = flag;
-            B_削除.Enabled = flag;
+            bool PassBool = CAction.MainViewData.SystemPassword.ChkPassword();
+            B_追加.Enabled = PassBool;
+            B_変更.Enabled = PassBool;
+            B_削除.Enabled = PassBool;
         }
         /// <summary>
         /// イベント Shown

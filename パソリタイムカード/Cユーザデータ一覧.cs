@@ -435,7 +435,7 @@ namespace パソリタイムカード
         {
             // Buttons are disabled while reloading so no second search or edit starts before the
             // grid is rebuilt.
-            ButtomSet(false);
+            ButtonSet(false);
 
             List<string> UserTypeList = CAction.Action.UserAction.UserTypeAction.LoadUserTypeNameList();
             if (UserTypeList != null)
@@ -486,7 +486,7 @@ namespace パソリタイムカード
             }
             if (UDList != null)
             {
-                ButtomSet(false);
+                ButtonSet(false);
 
                 // The current cell is cleared before Rows.Clear so no cell of a removed row stays
                 // current.
@@ -516,7 +516,7 @@ namespace パソリタイムカード
                 // Set after the sort because sorting moves rows, and an index chosen afterwards
                 // would point at a different user.
                 DGB_登録データ.CurrentCell = NewCurrentCell;
-                ButtomSet(true);
+                ButtonSet(true);
             }
             else
             {
@@ -646,7 +646,7 @@ namespace パソリタイムカード
         /// <summary>
         /// ボタンとチェックボックスの設定
         /// </summary>
-        private void ButtomSet(bool Check)
+        private void ButtonSet(bool Check)
         {
             // The password state is checked on every call, so the guarded buttons follow it each
             // time the list reloads.

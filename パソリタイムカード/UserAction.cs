@@ -428,13 +428,13 @@ namespace パソリタイムカード
             //ファイルの先頭に移動
             FileInData.CSVFile.Seek(0, SeekOrigin.Begin);
 
-            using (Cユーザデータ入力詳細設定 dlg2 = new Cユーザデータ入力詳細設定(FileInData.CSVFile))
+            using (Cユーザデータ入力詳細設定 dlg = new Cユーザデータ入力詳細設定(FileInData.CSVFile))
             {
-                if (dlg2.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     for (int i = 0; i < CFileInData.ColumNo; i++)
                     {
-                        FileInData.select[i] = dlg2.CurNo[i];
+                        FileInData.select[i] = dlg.CurNo[i];
                     }
                 }
                 else
@@ -610,7 +610,7 @@ namespace パソリタイムカード
         internal CUserDataOutput()
         {
             BackUpCurDir = Microsoft.VisualBasic.FileSystem.CurDir();
-            CUserDataOutputA();
+            OpenOutputFile();
         }
 
         public void Dispose()
@@ -618,7 +618,7 @@ namespace パソリタイムカード
         }
 
 
-        private void CUserDataOutputA()
+        private void OpenOutputFile()
         {
             FileOutData_CSVFile = null;
             FileOutData_PictureFileDir = null;
