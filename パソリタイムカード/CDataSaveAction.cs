@@ -68,11 +68,11 @@ namespace パソリタイムカード
             {
                 if (string.IsNullOrEmpty(ErrorMessage))
                 {
-                    _ = MessageBox.Show("バックアップが終了しました。");
+                    MessageBox.Show("バックアップが終了しました。");
                 }
                 else
                 {
-                    _ = MessageBox.Show(ErrorMessage);
+                    MessageBox.Show(ErrorMessage);
                 }
             }
         }
@@ -127,7 +127,7 @@ namespace パソリタイムカード
                     {
                         // The destination folder is created even if it exists or the source turns
                         // out to be empty.
-                        _ = Directory.CreateDirectory(item.Destination);
+                        Directory.CreateDirectory(item.Destination);
 
                         if (string.IsNullOrEmpty(item.FileName))
                         {

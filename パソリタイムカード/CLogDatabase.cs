@@ -125,9 +125,7 @@ namespace パソリタイムカード
         {
             // One file per day, named LOG plus yyMMdd. The cleanup in CLogAction reads the date
             // back from these same positions in the name.
-            string sFN = CApp.GetUserAppDataPath() + "\\LOG\\" + "LOG" + Date.ToString("yyMMdd") + ".sqlite";
-
-            return sFN;
+            return CApp.GetUserAppDataPath() + "\\LOG\\" + "LOG" + Date.ToString("yyMMdd") + ".sqlite";
         }
 
         internal void UserLog_DBT_Setup()

@@ -28,7 +28,7 @@ namespace パソリタイムカード
         {
             lock (Semapho)
             {
-                int result = CmdExecuteNonQuery(string.Format(AddStr, SqlText(cd.TagID), cd.StaffNumber, cd.ReadTime.ToString("yyyy-MM-dd HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture), SqlText(cd.UserName.Division), SqlText(cd.UserName.Name)));
+                CmdExecuteNonQuery(string.Format(AddStr, SqlText(cd.TagID), cd.StaffNumber, cd.ReadTime.ToString("yyyy-MM-dd HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture), SqlText(cd.UserName.Division), SqlText(cd.UserName.Name)));
             }
         }
 
@@ -89,8 +89,7 @@ namespace パソリタイムカード
         }
         internal string GetLogFileName(DateTime Date)
         {
-            string fileName = DllShare.CApp.GetUserAppDataPath() + "\\LOG\\LOG" + Date.ToString("yyMMdd") + ".sdf";
-            return (fileName);
+            return (DllShare.CApp.GetUserAppDataPath() + "\\LOG\\LOG" + Date.ToString("yyMMdd") + ".sdf");
         }
 
         internal void UserLog_DBT_Setup()

@@ -249,9 +249,7 @@ namespace パソリタイムカード {
 			bool ViewDataChk = false;
 
 			if(UserData != null) {
-				if (UserData != null) {
-					ViewDataChk = true;
-				}
+				ViewDataChk = true;
 			}
 
 			if (ViewDataChk) {

@@ -142,8 +142,7 @@ namespace パソリタイムカード
         {
             if (string.IsNullOrEmpty(TagID) == false)
             {
-                CUserData ud = LoadByID(TagID);
-                return (ud);
+                return (LoadByID(TagID));
             }
             return (null);
         }
@@ -168,8 +167,7 @@ namespace パソリタイムカード
             {
                 // 書き込む前にある人物かどうか確かめる
                 CUserData wk = LoadByID(UD.TagID);
-                if (wk != null)
-                    if (wk != null) return (ANSWER_CODE.SameTagID);
+                if (wk != null) return (ANSWER_CODE.SameTagID);
 
                 try
                 {
@@ -222,8 +220,7 @@ namespace パソリタイムカード
                     using (SqlCeDataReader dr = CmdExecuteReader(st))
                     {
                         // Only the first matching row is read; null means no match or a failure.
-                        CUserData cd = Read(dr);
-                        return cd;
+                        return Read(dr);
                     }
                 }
                 catch (Exception e)

@@ -104,8 +104,7 @@ namespace パソリタイムカード
                 {
                     using (SQLiteDataReader dr = CmdExecuteReader(st))
                     {
-                        CWorkData UD = Read(dr);
-                        return (UD);
+                        return (Read(dr));
                     }
                 }
                 catch (Exception e)

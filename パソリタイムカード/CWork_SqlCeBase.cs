@@ -98,8 +98,7 @@ namespace パソリタイムカード
                 {
                     using (SqlCeDataReader dr = CmdExecuteReader(st))
                     {
-                        CWorkData cd = Read(dr);
-                        return cd;
+                        return Read(dr);
                     }
                 }
                 catch (Exception e)
@@ -174,7 +173,7 @@ namespace パソリタイムカード
         /// </summary>
         public void Add(CWorkData UD)
         {
-            int result = CmdExecuteNonQuery(GetAddString(UD));
+            CmdExecuteNonQuery(GetAddString(UD));
         }
 
         /// <summary>
@@ -182,19 +181,18 @@ namespace パソリタイムカード
         /// </summary>
         public void AddEndTime(CWorkData UD)
         {
-            int result = CmdExecuteNonQuery(GetAddEndString(UD));
+            CmdExecuteNonQuery(GetAddEndString(UD));
         }
 
         public void UpdateTime(CWorkData UD)
         {
-            int result = CmdExecuteNonQuery(GetUpdateTimeString(UD));
+            CmdExecuteNonQuery(GetUpdateTimeString(UD));
         }
 
         internal string GetWorkFileName(int StaffNumber)
         {
             // One work database per staff member, e.g. WORK123.sdf for staff number 123.
-            string fileName = DllShare.CApp.GetUserAppDataPath() + "\\WORK\\WORK" + StaffNumber.ToString() + ".sdf";
-            return (fileName);
+            return (DllShare.CApp.GetUserAppDataPath() + "\\WORK\\WORK" + StaffNumber.ToString() + ".sdf");
         }
 
         internal void Work_DBT_Setup()

@@ -36,36 +36,36 @@ namespace パソリタイムカード
         {
             // Hours come from (int)TotalHours so a start of 8:30 shows 8 and minutes 30; the hour
             // boxes allow 0–23, so a stored span of a day or more would not fit.
-            NUD_WorkTimeS_H.Value = (decimal)(int)UserTypeData.WorkTime.Start.TotalHours;
-            NUD_WorkTimeS_M.Value = (decimal)UserTypeData.WorkTime.Start.Minutes;
-            NUD_WorkTimeE_H.Value = (decimal)(int)UserTypeData.WorkTime.End.TotalHours;
-            NUD_WorkTimeE_M.Value = (decimal)UserTypeData.WorkTime.End.Minutes;
-            NUD_LunchTimeS_H.Value = (decimal)(int)UserTypeData.BreakTime[0].Start.TotalHours;
-            NUD_LunchTimeS_M.Value = (decimal)UserTypeData.BreakTime[0].Start.Minutes;
-            NUD_LunchTimeE_H.Value = (decimal)(int)UserTypeData.BreakTime[0].End.TotalHours;
-            NUD_LunchTimeE_M.Value = (decimal)UserTypeData.BreakTime[0].End.Minutes;
+            NUD_WorkTimeS_H.Value = (int)UserTypeData.WorkTime.Start.TotalHours;
+            NUD_WorkTimeS_M.Value = UserTypeData.WorkTime.Start.Minutes;
+            NUD_WorkTimeE_H.Value = (int)UserTypeData.WorkTime.End.TotalHours;
+            NUD_WorkTimeE_M.Value = UserTypeData.WorkTime.End.Minutes;
+            NUD_LunchTimeS_H.Value = (int)UserTypeData.BreakTime[0].Start.TotalHours;
+            NUD_LunchTimeS_M.Value = UserTypeData.BreakTime[0].Start.Minutes;
+            NUD_LunchTimeE_H.Value = (int)UserTypeData.BreakTime[0].End.TotalHours;
+            NUD_LunchTimeE_M.Value = UserTypeData.BreakTime[0].End.Minutes;
             // BreakTime[0] is the lunch break and has no check box; slots 1 to 4 map to the four
             // optional breaks and carry their own Exist flag.
             CB_休憩1.Checked = UserTypeData.BreakTime[1].Exist;
-            NUD_休憩1S_H.Value = (decimal)(int)UserTypeData.BreakTime[1].Start.TotalHours;
-            NUD_休憩1S_M.Value = (decimal)UserTypeData.BreakTime[1].Start.Minutes;
-            NUD_休憩1E_H.Value = (decimal)(int)UserTypeData.BreakTime[1].End.TotalHours;
-            NUD_休憩1E_M.Value = (decimal)UserTypeData.BreakTime[1].End.Minutes;
+            NUD_休憩1S_H.Value = (int)UserTypeData.BreakTime[1].Start.TotalHours;
+            NUD_休憩1S_M.Value = UserTypeData.BreakTime[1].Start.Minutes;
+            NUD_休憩1E_H.Value = (int)UserTypeData.BreakTime[1].End.TotalHours;
+            NUD_休憩1E_M.Value = UserTypeData.BreakTime[1].End.Minutes;
             CB_休憩2.Checked = UserTypeData.BreakTime[2].Exist;
-            NUD_休憩2S_H.Value = (decimal)(int)UserTypeData.BreakTime[2].Start.TotalHours;
-            NUD_休憩2S_M.Value = (decimal)UserTypeData.BreakTime[2].Start.Minutes;
-            NUD_休憩2E_H.Value = (decimal)(int)UserTypeData.BreakTime[2].End.TotalHours;
-            NUD_休憩2E_M.Value = (decimal)UserTypeData.BreakTime[2].End.Minutes;
+            NUD_休憩2S_H.Value = (int)UserTypeData.BreakTime[2].Start.TotalHours;
+            NUD_休憩2S_M.Value = UserTypeData.BreakTime[2].Start.Minutes;
+            NUD_休憩2E_H.Value = (int)UserTypeData.BreakTime[2].End.TotalHours;
+            NUD_休憩2E_M.Value = UserTypeData.BreakTime[2].End.Minutes;
             CB_休憩3.Checked = UserTypeData.BreakTime[3].Exist;
-            NUD_休憩3S_H.Value = (decimal)(int)UserTypeData.BreakTime[3].Start.TotalHours;
-            NUD_休憩3S_M.Value = (decimal)UserTypeData.BreakTime[3].Start.Minutes;
-            NUD_休憩3E_H.Value = (decimal)(int)UserTypeData.BreakTime[3].End.TotalHours;
-            NUD_休憩3E_M.Value = (decimal)UserTypeData.BreakTime[3].End.Minutes;
+            NUD_休憩3S_H.Value = (int)UserTypeData.BreakTime[3].Start.TotalHours;
+            NUD_休憩3S_M.Value = UserTypeData.BreakTime[3].Start.Minutes;
+            NUD_休憩3E_H.Value = (int)UserTypeData.BreakTime[3].End.TotalHours;
+            NUD_休憩3E_M.Value = UserTypeData.BreakTime[3].End.Minutes;
             CB_休憩4.Checked = UserTypeData.BreakTime[4].Exist;
-            NUD_休憩4S_H.Value = (decimal)(int)UserTypeData.BreakTime[4].Start.TotalHours;
-            NUD_休憩4S_M.Value = (decimal)UserTypeData.BreakTime[4].Start.Minutes;
-            NUD_休憩4E_H.Value = (decimal)(int)UserTypeData.BreakTime[4].End.TotalHours;
-            NUD_休憩4E_M.Value = (decimal)UserTypeData.BreakTime[4].End.Minutes;
+            NUD_休憩4S_H.Value = (int)UserTypeData.BreakTime[4].Start.TotalHours;
+            NUD_休憩4S_M.Value = UserTypeData.BreakTime[4].Start.Minutes;
+            NUD_休憩4E_H.Value = (int)UserTypeData.BreakTime[4].End.TotalHours;
+            NUD_休憩4E_M.Value = UserTypeData.BreakTime[4].End.Minutes;
             NUD_分割時間.Value = UserTypeData.SeparateTime.Hours;
 
             // initok stays false while the values above are loaded, so the CheckedChanged events

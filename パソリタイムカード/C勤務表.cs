@@ -193,13 +193,13 @@ namespace パソリタイムカード
 
 		private void B_ファイル出力_Click(object sender, EventArgs e)
 		{
-			using (CWorkListOut WOL = new CWorkListOut(UD, ViewDate))
+			using (new CWorkListOut(UD, ViewDate))
 			{
 			}
 		}
 		private void B_印刷_Click(object sender, EventArgs e)
 		{
-			using (CWorkListPrint WOP = new CWorkListPrint(UD, ViewDate))
+			using (new CWorkListPrint(UD, ViewDate))
 			{
 			}
 		}

@@ -51,10 +51,10 @@ namespace パソリタイムカード
 			OpenFileDialog Ofd = new OpenFileDialog();
 			Ofd.InitialDirectory = Application.StartupPath + "\\WAV\\";
 			Ofd.Filter = "wav files (*.wav)|*.wav";
-			using(OpenFileDialog Fm = Ofd)
+			using(Ofd)
 			{
-				if(Fm.ShowDialog() == DialogResult.OK) {
-					this.TB_Sound.Text = Fm.FileName;
+				if(Ofd.ShowDialog() == DialogResult.OK) {
+					this.TB_Sound.Text = Ofd.FileName;
 				}
 			}
 		}

@@ -105,8 +105,7 @@ namespace パソリタイムカード
 
         internal ANSWER_CODE ChgUserData(CUserData UD)
         {
-            var Answer = User_DB.Update(UD);
-            return Answer;
+            return User_DB.Update(UD);
         }
 
         internal ANSWER_CODE ChgUserCard(string TagID, string OldTagID)
@@ -935,9 +934,7 @@ namespace パソリタイムカード
         {
             if (!string.IsNullOrEmpty(TagID))
             {
-                var ud = LoadByID(TagID);
-
-				return ud;
+				return LoadByID(TagID);
 			}
 
 			return null;
@@ -1007,8 +1004,7 @@ namespace パソリタイムカード
                 {
                     using (SQLiteDataReader dr = CmdExecuteReader(st))
                     {
-                        var UD = Read(dr);
-                        return UD;
+                        return Read(dr);
                     }
                 }
                 catch (System.Exception e)
