@@ -124,7 +124,7 @@ namespace パソリタイムカード
 			this.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 9F);
 			this.Name = "CTodayLogView";
 			this.Size = new System.Drawing.Size(563, 136);
-			this.Load += new System.EventHandler(this.CGateLogView_Load);
+			this.Load += new System.EventHandler(this.CTodayLogView_Load);
 			((System.ComponentModel.ISupportInitialize)(this.DGB_履歴データ)).EndInit();
 			this.ResumeLayout(false);
 

@@ -17,7 +17,7 @@ namespace パソリタイムカード
 		/// <summary>
 		/// //////////////////////////////////////////////////
 		/// </summary>
-		private void CGateLogView_Load(object sender, EventArgs e)
+		private void CTodayLogView_Load(object sender, EventArgs e)
 		{
 		}
 

@@ -203,7 +203,7 @@ namespace パソリタイムカード
             this.TB_検索ユーザ番号.Name = "TB_検索ユーザ番号";
             this.TB_検索ユーザ番号.Size = new System.Drawing.Size(94, 19);
             this.TB_検索ユーザ番号.TabIndex = 2;
-            this.TB_検索ユーザ番号.Enter += new System.EventHandler(this.TB_検索タグ番号_Enter);
+            this.TB_検索ユーザ番号.Enter += new System.EventHandler(this.TB_検索ユーザ番号_Enter);
             // 
             // B_検索ユーザ番号
             // 
@@ -232,7 +232,7 @@ namespace パソリタイムカード
             this.TB_検索名前.Name = "TB_検索名前";
             this.TB_検索名前.Size = new System.Drawing.Size(163, 19);
             this.TB_検索名前.TabIndex = 2;
-            this.TB_検索名前.Enter += new System.EventHandler(this.TB_検索名称_Enter);
+            this.TB_検索名前.Enter += new System.EventHandler(this.TB_検索名前_Enter);
             // 
             // B_検索名前
             // 
@@ -271,7 +271,7 @@ namespace パソリタイムカード
             this.B_ユーザデータ.TabIndex = 22;
             this.B_ユーザデータ.Text = "ユーザデータ";
             this.B_ユーザデータ.UseVisualStyleBackColor = true;
-            this.B_ユーザデータ.Click += new System.EventHandler(this.B_ユーザーデータ_Click);
+            this.B_ユーザデータ.Click += new System.EventHandler(this.B_ユーザデータ_Click);
             // 
             // B_ファイル出力
             // 
@@ -336,8 +336,8 @@ namespace パソリタイムカード
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "カード履歴";
-            this.Load += new System.EventHandler(this.Cユーザー利用履歴_Load);
-            this.Shown += new System.EventHandler(this.Cユーザー利用履歴_Shown);
+            this.Load += new System.EventHandler(this.Cカード履歴_Load);
+            this.Shown += new System.EventHandler(this.Cカード履歴_Shown);
             ((System.ComponentModel.ISupportInitialize)(this.DGB_履歴データ)).EndInit();
             this.groupBox2.ResumeLayout(false);
             this.groupBox2.PerformLayout();

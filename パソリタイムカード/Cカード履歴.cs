@@ -28,7 +28,7 @@ namespace パソリタイムカード
             B_ユーザデータ.Enabled = fPassword;
         }
 
-        private void Cユーザー利用履歴_Load(object sender, EventArgs e)
+        private void Cカード履歴_Load(object sender, EventArgs e)
         {
             if (!wp.IsEmpty)
             {
@@ -40,7 +40,7 @@ namespace パソリタイムカード
         /// The first fill waits for Shown. PermitView keeps the date picker's ValueChanged events
         /// from reloading the list during construction.
         /// </summary>
-        private void Cユーザー利用履歴_Shown(object sender, EventArgs e)
+        private void Cカード履歴_Shown(object sender, EventArgs e)
         {
             PermitView = true;
             B_全表示.PerformClick();
@@ -114,7 +114,7 @@ namespace パソリタイムカード
         /// <summary>
         /// Enter in each search box presses that box's own search button.
         /// </summary>
-        private void TB_検索タグ番号_Enter(object sender, EventArgs e)
+        private void TB_検索ユーザ番号_Enter(object sender, EventArgs e)
         {
             AcceptButton = B_検索ユーザ番号;
         }
@@ -123,7 +123,7 @@ namespace パソリタイムカード
         {
             AcceptButton = B_検索所属;
         }
-        private void TB_検索名称_Enter(object sender, EventArgs e)
+        private void TB_検索名前_Enter(object sender, EventArgs e)
         {
             AcceptButton = B_検索名前;
         }
@@ -167,7 +167,7 @@ namespace パソリタイムカード
             }
         }
 
-        private void B_ユーザーデータ_Click(object sender, EventArgs e)
+        private void B_ユーザデータ_Click(object sender, EventArgs e)
         {
             if (DGB_履歴データ.SelectedRows.Count >= 1)
             {

@@ -105,7 +105,7 @@ namespace パソリタイムカード
         /// <summary>
         /// ロード時
         /// </summary>
-        private void C登録データ一覧_Load(object sender, EventArgs e)
+        private void Cユーザデータ一覧_Load(object sender, EventArgs e)
         {
             // wp is empty until the form has been closed once, so the first open keeps the
             // CenterParent position.
@@ -115,7 +115,7 @@ namespace パソリタイムカード
         /// <summary>
         /// ウインドウが表示された時
         /// </summary>
-        private void Cユーザーデータ一覧_Shown(object sender, EventArgs e)
+        private void Cユーザデータ一覧_Shown(object sender, EventArgs e)
         {
             // The first query runs on Shown, not in the constructor, so the window is already
             // visible while it loads and can be closed if the server fails.
@@ -1087,8 +1087,8 @@ namespace パソリタイムカード
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "ユーザデータ一覧";
-            this.Load += new System.EventHandler(this.C登録データ一覧_Load);
-            this.Shown += new System.EventHandler(this.Cユーザーデータ一覧_Shown);
+            this.Load += new System.EventHandler(this.Cユーザデータ一覧_Load);
+            this.Shown += new System.EventHandler(this.Cユーザデータ一覧_Shown);
             this.GB_ユーザ番号検索.ResumeLayout(false);
             this.GB_ユーザ番号検索.PerformLayout();
             this.GB_ユーザタイプ検索.ResumeLayout(false);

@@ -443,7 +443,7 @@ namespace パソリタイムカード
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "ユーザデータ登録/変更";
-            this.Load += new System.EventHandler(this.Cユーザーデータ追加_Load);
+            this.Load += new System.EventHandler(this.Cユーザデータ登録_Load);
             ((System.ComponentModel.ISupportInitialize)(this.PB_写真)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -134,7 +134,7 @@ namespace パソリタイムカード
             DTP_許可終了時刻.SetValue(CUserData.SetTime(_UD.PermitEndTime));
         }
 
-        private void Cユーザーデータ追加_Load(object sender, EventArgs e)
+        private void Cユーザデータ登録_Load(object sender, EventArgs e)
         {
             if (!wp.IsEmpty)
             {
